@@ -32,7 +32,7 @@ namespace TorvoRa
         public static bool ArgsControl = true;
         public static Log log = new Log();
         public static SecurityHelper SecurityChecker = new SecurityHelper();
-        public static SignHelper SignService = new SignHelper();
+        public static CadesImzala SignService = new CadesImzala();
         public static String isgUrl = "";
         public static String islem = "";
         public static String dosyaStr = "";
@@ -41,8 +41,8 @@ namespace TorvoRa
         public static String parola = "";
         public static String pin = "";
         public static String tesis = "";
-        const String firmakodu = "FIRM_CODE_PLACEHOLDER";
-        const String ibys_parola = "IBYS_PASSWORD_PLACEHOLDER";
+        internal const String firmakodu = "FIRM_CODE_PLACEHOLDER";
+        internal const String ibys_parola = "IBYS_PASSWORD_PLACEHOLDER";
         public static String gelisID = "";
         public static String json = "";
         public static byte[] dosya = null;
@@ -159,7 +159,7 @@ namespace TorvoRa
                 else if (iIslem == 302 || iIslem == 402 || iIslem == 502 || iIslem == 602 || iIslem == 702 || iIslem == 802)
 
                 {
-                    WebGonderim = (iIslem == 302 || iIslem == 502);
+                    WebGonderim = (iIslem == 302 || iIslem == 502 || iIslem == 702);
                     ArgsControl = (!String.IsNullOrEmpty(islem) &&
                                     !String.IsNullOrEmpty(dosyaStr) &&
                                     !String.IsNullOrEmpty(kod));
@@ -296,7 +296,7 @@ namespace TorvoRa
                 else if (iIslem > 100 && iIslem < 300)
                  { 
                     log.write("Reçete imzalama işlemi başlatılıyor.",false);
-                    imzaliDosya = SignService.eReceteImzala(dosya, pin);
+                    imzaliDosya = SignService.cadesByteImzala(dosya, pin);
                     if (imzaliDosya == null)
                     {
                         log.write("Hata Kodu: -1. Dosya imzalama sırasında bir hata oluştu.",true);
@@ -511,6 +511,7 @@ namespace TorvoRa
             s.kayitkodu = kod;
 
             String url = isgUrl;
+            if (url.LastIndexOf("/ibys/") > -1) url = url.Substring(0, url.LastIndexOf("/ibys/"));
             if (url != "") url = url + "/torvora/UpdateWsLog";
             else
             {

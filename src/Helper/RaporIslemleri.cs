@@ -28,8 +28,8 @@ namespace TorvoRa.Helper
         string proxyPassword = "";
 
         /// <summary>
-        /// Returns a Sonuc whose fields are set only on the missing-proxy path; on every other
-        /// path, including a completed call, the returned object keeps its defaults.
+        /// Returns the service's answer with the reply XML, or the proxy error on the missing-proxy
+        /// path; a failed call leaves the returned object at its defaults.
         /// </summary>
         public Types.Sonuc RaporGonder(String tckimlikno, String parola, String tesiskodu, byte[] imzalidosya, Boolean webgonderim) {
 
@@ -97,6 +97,10 @@ namespace TorvoRa.Helper
                 istek.imzaliErapor = imzalidosya;
                 istek.surumNumarasi = "1";
                 imzaliEraporGirisCevapDVO cevap = istemci.imzaliEraporGiris(istek);
+                donen_sonuc.SonucKodu = cevap.sonucKodu;
+                donen_sonuc.SonucMesaji = cevap.sonucMesaji;
+                donen_sonuc.uyariMesaji = cevap.uyariMesaji;
+                donen_sonuc.Xml = newBehavior.LastResponseXML;
 
             }
             catch(Exception) {

@@ -1,0 +1,6 @@
+namespace TorvoRa.Helper
+{
+    class SecurityHelper
+    {
+    }
+}
