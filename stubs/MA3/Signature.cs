@@ -1,7 +1,6 @@
 // Stand-in for the CAdES signing part of the MA3 e-signature API, built on BouncyCastle's CMS.
 // TYPE_BES is a CMS SignedData whose signer signs the content-type, message-digest, signing-time
 // and signing-certificate-v2 attributes over the added content; detachContent drops the content.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using Org.BouncyCastle.Asn1;
@@ -19,7 +18,6 @@ using tr.gov.tubitak.uekae.esya.api.asn.x509;
 using tr.gov.tubitak.uekae.esya.api.certificate.validation;
 using tr.gov.tubitak.uekae.esya.api.cmssignature.attribute;
 using tr.gov.tubitak.uekae.esya.api.cmssignature.validation;
-using tr.gov.tubitak.uekae.esya.api.common;
 using tr.gov.tubitak.uekae.esya.api.common.crypto;
 using tr.gov.tubitak.uekae.esya.api.common.util;
 using Attribute = Org.BouncyCastle.Asn1.Cms.Attribute;

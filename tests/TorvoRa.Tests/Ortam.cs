@@ -4,10 +4,8 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Web.Script.Serialization;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -41,12 +39,9 @@ namespace TorvoRa.Tests
             Directory.SetCurrentDirectory(Dir);
             if (Directory.Exists(Veri)) Directory.Delete(Veri, true);
             int port = new Uri(ConfigurationManager.AppSettings["isgurl"]).Port;
-            server = Process.Start(new ProcessStartInfo("python3", "isg_server.py srv " + port) { WorkingDirectory = Dir, UseShellExecute = false });
-            for (int i = 0; ; i++)
-            {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
-                catch (SocketException) { if (i > 100) throw; Thread.Sleep(100); }
-            }
+            server = Process.Start(new ProcessStartInfo("python3", "isg_server.py srv " + port) { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            // it prints its first line once it listens, and ends without one when the port is taken
+            if (server.StandardOutput.ReadLine() == null) throw new InvalidOperationException("isg_server.py did not start; is port " + port + " in use?");
             Directory.CreateDirectory("lisans");
             File.WriteAllText("lisans/lisans.xml", "<placeholder/>");
             File.WriteAllText("lisans/Full_lisans.xml", "<placeholder/>");
