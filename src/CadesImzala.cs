@@ -77,13 +77,17 @@ namespace TorvoRa
                 }
                 catch (CertificateValidationException e)
                 {
-                    // A certificate validation failure is only written to the console; the method
-                    // still logs out and returns the encoded data.
+                    // A certificate validation failure is written to the console and yields null,
+                    // as the data holds no signature.
                     Console.WriteLine(e.getCertStatusInfo().getDetailedMessage());
+                    return null;
                 }
-                // Logs out after the signer is added, so the PIN session does not outlive the
-                // call.
-                SmartCardManager.getInstance().logout();
+                finally
+                {
+                    // Logs out whether or not the signer is added, so the PIN session does not
+                    // outlive the call.
+                    SmartCardManager.getInstance().logout();
+                }
 
                 byte[] a = bs.getEncoded();
 
@@ -101,8 +105,7 @@ namespace TorvoRa
         }
 
         /// <summary>
-        /// On success this returns an empty string, not the signature; null means an exception
-        /// occurred.
+        /// On success this returns an empty string, not the signature; null means signing failed.
         /// </summary>
         public string cadesImzala(string GelenXML,String PinKodu)
         {
@@ -110,8 +113,8 @@ namespace TorvoRa
             try
             {
                 String BaseDirectory = Directory.GetCurrentDirectory();
-                string dir= System.IO.Directory.GetParent(BaseDirectory).Parent.Parent.Parent.FullName;
-                if (BaseDirectory.Contains("x86") || BaseDirectory.Contains("x64"))
+                string dir= System.IO.Directory.GetParent(BaseDirectory)?.Parent?.Parent?.Parent?.FullName;
+                if (dir != null && (BaseDirectory.Contains("x86") || BaseDirectory.Contains("x64")))
                 {
                     dir= System.IO.Directory.GetParent(dir).FullName;
                 }
@@ -158,8 +161,12 @@ namespace TorvoRa
                 catch (CertificateValidationException e)
                 {
                     Console.WriteLine(e.getCertStatusInfo().getDetailedMessage());
+                    return null;
                 }
-                SmartCardManager.getInstance().logout();
+                finally
+                {
+                    SmartCardManager.getInstance().logout();
+                }
 
                 
 

@@ -256,8 +256,7 @@ namespace TorvoRa
                         }
                         isgUrl = url;
 
-                        WebClient client = new WebClient();
-                        dosya = client.DownloadData(url);
+                        using (WebClient client = new WebClient()) dosya = client.DownloadData(url);
                         string dosyaOkunan = System.Text.Encoding.UTF8.GetString(dosya);
                         dosya = Convert.FromBase64String(dosyaOkunan);
                         }
@@ -463,7 +462,7 @@ namespace TorvoRa
             string[] arrParametreler = strParams.Split('#');
             foreach (String parametre in arrParametreler)
             {
-                string[] parametredegeri = parametre.Split('-');
+                string[] parametredegeri = parametre.Split(new char[] { '-' }, 2);
 
                 switch (parametredegeri[0])
                 {
@@ -527,7 +526,7 @@ namespace TorvoRa
                     else url = "";
                 }
             }
-            if (url == "") return;
+            if (url == "") Environment.Exit(0);
 
 
             var serializer = new JavaScriptSerializer();

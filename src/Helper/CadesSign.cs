@@ -74,9 +74,8 @@ namespace TorvoRa.Helper
             // supplied because the signer parameters carry it.
             parameters[EParameters.P_VALIDATE_CERTIFICATE_BEFORE_SIGNING] = false;
 
-            // This FileStream is never disposed, so each call keeps a file handle open until
-            // finalisation.
-            ValidationPolicy vp = PolicyReader.readValidationPolicy(new FileStream(POLICY_FILE, FileMode.Open, FileAccess.Read));
+            ValidationPolicy vp;
+            using (Stream policyStream = new FileStream(POLICY_FILE, FileMode.Open, FileAccess.Read)) vp = PolicyReader.readValidationPolicy(policyStream);
             parameters[EParameters.P_CERT_VALIDATION_POLICY] = vp;
             log.write("İmzalanacak belge hazırlandı. Kart okuyucu kontol edilecek.", false);
 
@@ -147,7 +146,7 @@ namespace TorvoRa.Helper
             try
             {
                 // Only CertificateValidationException is caught here. Any other signing error
-                // propagates to the caller and skips the logout below.
+                // propagates to the caller after the logout below.
                 bsd.addSigner(ESignatureType.TYPE_BES, certificate, signer, null, parameters);
                 log.write("İmzalama işlemi tamamlandı.", false);
                 // Must follow addSigner, because the signature is computed over the attached
@@ -164,9 +163,12 @@ namespace TorvoRa.Helper
 
                 return null;
             }
-            // Logout happens only on the success path; every early return above leaves the card
-            // session open.
-            scm.logout();
+            finally
+            {
+                // Logs out on every path once the signer exists, so the PIN session does not outlive
+                // the call.
+                scm.logout();
+            }
             // Despite its name, this variable holds raw DER bytes, not Base64 text.
             byte[] signedB64Str = bsd.getEncoded();
             return signedB64Str;

@@ -29,7 +29,7 @@ namespace TorvoRa.Helper
 
         /// <summary>
         /// Returns the service's answer with the reply XML, or the proxy error on the missing-proxy
-        /// path; a failed call leaves the returned object at its defaults.
+        /// path; a failed call returns code "-1" with the error's message.
         /// </summary>
         public Types.Sonuc RaporGonder(String tckimlikno, String parola, String tesiskodu, byte[] imzalidosya, Boolean webgonderim) {
 
@@ -103,7 +103,9 @@ namespace TorvoRa.Helper
                 donen_sonuc.Xml = newBehavior.LastResponseXML;
 
             }
-            catch(Exception) {
+            catch(Exception ex) {
+                donen_sonuc.SonucKodu = "-1";
+                donen_sonuc.SonucMesaji = ex.Message;
             }
             return donen_sonuc;
         }

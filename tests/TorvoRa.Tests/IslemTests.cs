@@ -100,8 +100,9 @@ namespace TorvoRa.Tests
         public void EReceteImzalanirVeNumarasiWebeDoner()
         {
             File.WriteAllText(Path.Combine(Veri, "mE1.txt"), BelgeB64);
-            Assert.Contains("sonucKodu=0000", Calistir(Arg("i-101#k-E1#tc-11111111111#pa-parola#tk-1234567#p-1234#d-x")));
+            Assert.Contains("sonucKodu=0000", Calistir(Arg("i-101#k-E1#tc-11111111111#pa-pa-ro-la#tk-1234567#p-1234#d-x")));
             ImzaDogrula((string)SonCagri("CalletorReceteGonderim")["dosya"], false);
+            Assert.Equal("pa-ro-la", SonCagri("CalletorReceteGonderim")["parola"]);
             var web = Kayitlar("UpdateWsLog.jsonl").Last();
             Assert.Equal("E1", web["kayitkodu"]);
             Assert.Contains("<ereceteNo>" + web["veri1"] + "</ereceteNo>", (string)web["Xml"]);
@@ -116,6 +117,12 @@ namespace TorvoRa.Tests
             var cagri = SonCagri("imzaliEraporGiris");
             Assert.Equal("22222222222", cagri["doktorTcKimlikNo"]);
             ImzaDogrula((string)cagri["imzaliErapor"], false);
+
+            // the service cannot be reached: the send fails with -1, not an empty result
+            ortam.Dispose();
+            try { sonuc = Calistir(Arg("i-202#k-R203#tc-22222222222#pa-parola#tk-1234567#p-1234#d-" + BelgeB64)); }
+            finally { ortam.SunucuBaslat(); }
+            Assert.Contains("sonucKodu=-1", sonuc);
         }
 
         [Fact]

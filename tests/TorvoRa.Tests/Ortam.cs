@@ -32,16 +32,13 @@ namespace TorvoRa.Tests
         public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         public static readonly string Veri = Path.Combine(Dir, "srv");
         public readonly X509Certificate Sertifika;
-        readonly Process server;
+        Process server;
 
         public Ortam()
         {
             Directory.SetCurrentDirectory(Dir);
             if (Directory.Exists(Veri)) Directory.Delete(Veri, true);
-            int port = new Uri(ConfigurationManager.AppSettings["isgurl"]).Port;
-            server = Process.Start(new ProcessStartInfo("python3", "isg_server.py srv " + port) { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
-            // it prints its first line once it listens, and ends without one when the port is taken
-            if (server.StandardOutput.ReadLine() == null) throw new InvalidOperationException("isg_server.py did not start; is port " + port + " in use?");
+            SunucuBaslat();
             Directory.CreateDirectory("lisans");
             File.WriteAllText("lisans/lisans.xml", "<placeholder/>");
             File.WriteAllText("lisans/Full_lisans.xml", "<placeholder/>");
@@ -49,9 +46,18 @@ namespace TorvoRa.Tests
             Sertifika = KartOlustur(Path.Combine(Dir, "kart", "kart.p12"), "1234");
         }
 
+        public void SunucuBaslat()
+        {
+            int port = new Uri(ConfigurationManager.AppSettings["isgurl"]).Port;
+            server = Process.Start(new ProcessStartInfo("python3", "isg_server.py srv " + port) { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            // it prints its first line once it listens, and ends without one when the port is taken
+            if (server.StandardOutput.ReadLine() == null) throw new InvalidOperationException("isg_server.py did not start; is port " + port + " in use?");
+        }
+
         public void Dispose()
         {
             server.Kill();
+            server.WaitForExit();
         }
 
         static X509Certificate KartOlustur(string dosya, string pin)
