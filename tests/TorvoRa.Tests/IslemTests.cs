@@ -101,8 +101,9 @@ namespace TorvoRa.Tests
         {
             File.WriteAllText(Path.Combine(Veri, "mE1.txt"), BelgeB64);
             Assert.Contains("sonucKodu=0000", Calistir(Arg("i-101#k-E1#tc-11111111111#pa-pa-ro-la#tk-1234567#p-1234#d-x")));
-            ImzaDogrula((string)SonCagri("CalletorReceteGonderim")["dosya"], false);
-            Assert.Equal("pa-ro-la", SonCagri("CalletorReceteGonderim")["parola"]);
+            var cagri = SonCagri("CalletorReceteGonderim");
+            ImzaDogrula((string)cagri["dosya"], false);
+            Assert.Equal("pa-ro-la", cagri["parola"]);
             var web = Kayitlar("UpdateWsLog.jsonl").Last();
             Assert.Equal("E1", web["kayitkodu"]);
             Assert.Contains("<ereceteNo>" + web["veri1"] + "</ereceteNo>", (string)web["Xml"]);
