@@ -89,9 +89,7 @@ namespace TorvoRa
                     SmartCardManager.getInstance().logout();
                 }
 
-                byte[] a = bs.getEncoded();
-
-                return a;
+                return bs.getEncoded();
 
             }
             catch (Exception)

@@ -169,9 +169,7 @@ namespace TorvoRa.Helper
                 // the call.
                 scm.logout();
             }
-            // Despite its name, this variable holds raw DER bytes, not Base64 text.
-            byte[] signedB64Str = bsd.getEncoded();
-            return signedB64Str;
+            return bsd.getEncoded();
         }
     }
 }
