@@ -40,7 +40,7 @@ namespace TorvoRa.Helper
             {
                 // Only the exact setting "1" enables the proxy. A missing useProxy key throws on
                 // ToString, and the empty catch below then carries on without a proxy.
-                useProxy = ConfigurationManager.AppSettings["useProxy"].ToString() == "1" ? true : false;
+                useProxy = ConfigurationManager.AppSettings["useProxy"].ToString() == "1";
 
                 if (useProxy)
                 {
