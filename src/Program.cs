@@ -457,8 +457,6 @@ namespace TorvoRa
             byte[] ParametreBytes = System.Convert.FromBase64String(base64string);
             string strParams = System.Text.Encoding.UTF8.GetString(ParametreBytes);
 
-            Log log = new Log();
-
             string[] arrParametreler = strParams.Split('#');
             foreach (String parametre in arrParametreler)
             {
