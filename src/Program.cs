@@ -481,10 +481,6 @@ namespace TorvoRa
                         break;
                     case "d":
                         dosyaStr = parametredegeri[1];
-                        {
-                            if (parametredegeri.Length == 3) dosyaStr = dosyaStr + "-" + parametredegeri[2];
-                        }
-                        //URL olduğu için birleştir
                         break;
                     case "k":
                         kod = parametredegeri[1];
